@@ -149,8 +149,9 @@ namespace PSW_TestMode_Writing
 
 		public void Set_FileName( string fname )
 		{
-			// A path with no backslash gives p = -1, and Substring(0,-1) throws.
-			int	p = fname.LastIndexOf('\\');
+			// The path is split at its last '\' or '/'. A path with neither gives p = -1, and
+			// Substring(0,-1) throws.
+			int	p = fname.LastIndexOfAny(@"\/".ToCharArray());
 			EditFolerName_txt.Text	= fname.Substring(0,p);
 			EditFileName_txt.Text	= fname.Substring(p+1);
 		}

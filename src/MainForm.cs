@@ -254,8 +254,8 @@ namespace PSW_TestMode_Writing
                 PswSpec_dgv[0, PswSpec_dgv.Rows.Count - 1].Value = " " + s_StepDataHeader[iLoopCnt];
             }
 
-            // Combo item index equals the position in s_OptPoinTlist, for example 0 is Start and
-            // 11 is Cap.
+            // Index 0 is the designer's free-text entry "----", so item index i + 1 holds
+            // s_OptPoinTlist[i], for example 1 is Start and 12 is Cap.
             for( int iLoopCnt = 0 ; iLoopCnt < s_OptPoinTlist.Length ; iLoopCnt++ ) {
                 // ＯＰＴの選択項目
                 StepData_Point_cmb.Items.Add(s_OptPoinTlist[iLoopCnt]);

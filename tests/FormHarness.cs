@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PSW_TestMode_Writing;
+
+namespace PSW_TestMode_Writing.Tests
+{
+    /// <summary>MainForm as Program creates it, started in a fresh working directory and shown.</summary>
+    public class FormHarness : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        public readonly string Dir;
+        public MainForm Form;
+
+        public FormHarness(string dir = null)
+        {
+            Dir = dir ?? Path.Combine(Path.GetTempPath(), "psw_test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            Directory.SetCurrentDirectory(Dir);
+            Form = new MainForm();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name) { return (T)typeof(MainForm).GetField(name, Any).GetValue(Form); }
+        public void Set(string name, object value) { typeof(MainForm).GetField(name, Any).SetValue(Form, value); }
+        public object Call(string name, params object[] args)
+        {
+            foreach (MethodInfo m in typeof(MainForm).GetMethods(Any))
+            {
+                if (m.Name == name && m.GetParameters().Length == args.Length) return m.Invoke(Form, args);
+            }
+            throw new MissingMethodException(name);
+        }
+        /// <summary>Runs the handler that the designer attached to a control's event.</summary>
+        public void Fire(string handler, EventArgs e = null) { Call(handler, null, e ?? EventArgs.Empty); }
+
+        public DataGridView Grid { get { return Get<DataGridView>("StepList_dgv"); } }
+        public string Cell(int col, int row) { return (string)Call("Get_DataGridViewStr", col, row, Grid); }
+        public string Text(string control) { return Get<Control>(control).Text; }
+        public int Steps { get { return Grid.Rows.Count - 1; } }
+
+        public void Select(int col, int row)
+        {
+            Grid.CurrentCell = Grid[col, row];
+            Fire("StepList_dgv_MouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        public void Drop(string handler, params string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            Fire(handler, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+        }
+
+        /// <summary>Runs act and answers every message box it opens; returns their texts.</summary>
+        public static List<string> Answer(DialogResult result, Action act)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                    if (text == null) continue;
+                    texts.Add((string)text.GetValue(f));
+                    f.DialogResult = result;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        public static string WriteFile(string dir, string name, params string[] lines)
+        {
+            string path = Path.Combine(dir, name);
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        public void Dispose()
+        {
+            Form.Dispose();
+            Application.DoEvents();
+        }
+    }
+}
