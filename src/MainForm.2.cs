@@ -546,8 +546,8 @@ namespace PSW_TestMode_Writing
 			}
 			if (mode == 0) return cod;
 
-			// PIF対応ファイル名チェック T00 の時に限定
-			string wks = fname.Substring(len - 9, 5);
+			// PIF対応ファイル名チェック T00 の時に限定 (the folder separator may be '\' or '/')
+			string wks = fname.Substring(len - 9, 5).Replace('/', '\\');
 			if (wks.Substring(0, 3) == @"\t0") {
 				int tno = 0;
 				if (int.TryParse(wks.Substring(3), out  tno) && 1 <= tno && tno <= 10) return cod;

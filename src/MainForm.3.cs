@@ -761,10 +761,10 @@ namespace PSW_TestMode_Writing
 			{
 				string	ipadd = "";
 				if( 0 <= ConnectTbl_lst.SelectedIndex ) ipadd = ConnectTbl_lst.Text.ToString().Substring( 0 , OPT_CODE_NONE ).Replace(" ","");
-				else ipadd = IpAddr_0_nud.Value.ToString("###") + "." +
-							 IpAddr_1_nud.Value.ToString("###") + "." +
-							 IpAddr_2_nud.Value.ToString("###") + "." +
-							 IpAddr_3_nud.Value.ToString("###");
+				else ipadd = IpAddr_0_nud.Value.ToString("##0") + "." +
+							 IpAddr_1_nud.Value.ToString("##0") + "." +
+							 IpAddr_2_nud.Value.ToString("##0") + "." +
+							 IpAddr_3_nud.Value.ToString("##0");
 
 				s_IF_Mode = ( Open_SocketPort(ipadd,SocketNo_lbl.Text) ? 2 : 0 ) ;
 			}

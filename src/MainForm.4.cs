@@ -134,9 +134,9 @@ namespace PSW_TestMode_Writing
 				return;
 			}
 
-			// The folder of the last sent file is remembered as the start folder for the next open
-			// dialog.
-			t0xxFolerName_txt.Text = fname.Substring(0, fname.LastIndexOf("\\"));
+			// The folder of the last sent file (cut at its last '\' or '/') is remembered as the
+			// start folder for the next open dialog.
+			t0xxFolerName_txt.Text = fname.Substring(0, fname.LastIndexOfAny(@"\/".ToCharArray()));
 			// The four characters before the last four are taken as the slot tag. For "t012.csv",
 			// mem_str is "t012" and the slot is Int32.Parse("12") = 12. Shorter names or
 			// non-numeric digits throw here.

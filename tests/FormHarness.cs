@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 using PSW_TestMode_Writing;
 
 namespace PSW_TestMode_Writing.Tests
@@ -58,15 +62,15 @@ namespace PSW_TestMode_Writing.Tests
         public static List<string> Answer(DialogResult result, Action act)
         {
             List<string> texts = new List<string>();
-            Timer timer = new Timer();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
+                    if (f is MainForm) continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any);
-                    if (text == null) continue;
-                    texts.Add((string)text.GetValue(f));
+                    texts.Add(text == null ? f.Text : (string)text.GetValue(f));
                     f.DialogResult = result;
                     f.Close();
                 }
@@ -82,6 +86,35 @@ namespace PSW_TestMode_Writing.Tests
             string path = Path.Combine(dir, name);
             File.WriteAllLines(path, lines);
             return path;
+        }
+
+        /// <summary>Starts the supply's stand-in on a free port and connects to it over LAN.</summary>
+        public void Connect()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Thread supply = new Thread(() => PswStandIn.PswStandIn.Main(new[] { port.ToString() }));
+            supply.IsBackground = true;
+            supply.Start();
+            for (int i = 0; i < 100; i++)
+            {
+                try { new TcpClient("127.0.0.1", port).Close(); break; }
+                catch (SocketException) { Thread.Sleep(50); }
+            }
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormHarness).Assembly.Location), "tstfile.stg"), Path.Combine(Dir, "tstfile.stg"), true);
+            Get<Label>("SocketNo_lbl").Text = port.ToString();
+            Get<NumericUpDown>("IpAddr_0_nud").Value = 127;
+            Get<NumericUpDown>("IpAddr_3_nud").Value = 1;
+            Get<RadioButton>("Connect_Lan_rd").Checked = true;
+            Assert.Empty(Answer(DialogResult.OK, () => Fire("Open_bt_Click")));
+        }
+
+        public string Memory(int mem)
+        {
+            DataGridView table = Get<DataGridView>("PswMemory_dgv");
+            return table[0, mem - 1].Value + "/" + table[1, mem - 1].Value;
         }
 
         public void Dispose()
