@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -91,6 +92,23 @@ namespace PSW_TestMode_Writing.Tests
         /// <summary>Starts the supply's stand-in on a free port and connects to it over LAN.</summary>
         public void Connect()
         {
+            int port = StartSupply();
+            Get<Label>("SocketNo_lbl").Text = port.ToString();
+            Get<NumericUpDown>("IpAddr_0_nud").Value = 127;
+            Get<NumericUpDown>("IpAddr_3_nud").Value = 1;
+            Get<RadioButton>("Connect_Lan_rd").Checked = true;
+            Assert.Empty(Answer(DialogResult.OK, () => Fire("Open_bt_Click")));
+        }
+
+        /// <summary>Links COMn in the working directory to the stand-in's port, as the README does.</summary>
+        public void LinkCom(string com, int port)
+        {
+            socat = Process.Start("socat", "PTY,link=" + Path.Combine(Dir, com) + ",raw,echo=0 TCP:127.0.0.1:" + port);
+            for (int i = 0; i < 100 && !File.Exists(Path.Combine(Dir, com)); i++) Thread.Sleep(50);
+        }
+
+        public int StartSupply()
+        {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -104,11 +122,7 @@ namespace PSW_TestMode_Writing.Tests
                 catch (SocketException) { Thread.Sleep(50); }
             }
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormHarness).Assembly.Location), "tstfile.stg"), Path.Combine(Dir, "tstfile.stg"), true);
-            Get<Label>("SocketNo_lbl").Text = port.ToString();
-            Get<NumericUpDown>("IpAddr_0_nud").Value = 127;
-            Get<NumericUpDown>("IpAddr_3_nud").Value = 1;
-            Get<RadioButton>("Connect_Lan_rd").Checked = true;
-            Assert.Empty(Answer(DialogResult.OK, () => Fire("Open_bt_Click")));
+            return port;
         }
 
         public string Memory(int mem)
@@ -117,8 +131,11 @@ namespace PSW_TestMode_Writing.Tests
             return table[0, mem - 1].Value + "/" + table[1, mem - 1].Value;
         }
 
+        Process socat;
+
         public void Dispose()
         {
+            if (socat != null) { socat.Kill(); socat.WaitForExit(); }
             Form.Dispose();
             Application.DoEvents();
         }
