@@ -331,6 +331,11 @@ namespace PSW_TestMode_Writing.Tests
                 h.Get<RadioButton>("t0xxFolerName_rd").Checked = true;
                 Assert.True(h.Get<TextBox>("t0xxFolerName_txt").Visible);
                 Assert.False(h.Get<TextBox>("EditFolerName_txt").Visible);
+                h.Get<TextBox>("EditFolerName_txt").Text = "/";
+                h.Get<TextBox>("t0xxFolerName_txt").Text = h.Dir;
+                FormHarness.Answer(DialogResult.OK, () => h.Fire("EditFolderName_bt_Click"));
+                Assert.Equal(h.Dir, h.Text("t0xxFolerName_txt"));
+                Assert.Equal("/", h.Text("EditFolerName_txt"));
                 h.Get<RadioButton>("EditFolerName_rd").Checked = true;
                 Assert.True(h.Get<TextBox>("EditFolerName_txt").Visible);
                 Assert.False(h.Get<TextBox>("t0xxFolerName_txt").Visible);
