@@ -30,7 +30,6 @@ namespace PSW_TestMode_Writing.Tests
         }
 
         public T Get<T>(string name) { return (T)typeof(MainForm).GetField(name, Any).GetValue(Form); }
-        public void Set(string name, object value) { typeof(MainForm).GetField(name, Any).SetValue(Form, value); }
         public object Call(string name, params object[] args)
         {
             foreach (MethodInfo m in typeof(MainForm).GetMethods(Any))

@@ -169,7 +169,7 @@ namespace PSW_TestMode_Writing.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                string path = LoadSample(h);
+                LoadSample(h);
                 Assert.Equal(4, h.Steps);
                 Assert.Equal(new[] { "Start", "ON", "2", "20", "1" }, new[] { h.Cell(0, 1), h.Cell(1, 1), h.Cell(2, 1), h.Cell(3, 1), h.Cell(4, 1) });
                 Assert.Equal(new[] { 3m, 2m, 3m }, new[] { h.Get<NumericUpDown>("CondCycle_nud").Value, h.Get<NumericUpDown>("Cycle_Start_nud").Value, h.Get<NumericUpDown>("Cycle_End_nud").Value });
@@ -227,7 +227,7 @@ namespace PSW_TestMode_Writing.Tests
                 Assert.Equal("saved.csv", h.Text("EditFileName_txt"));
                 string[] lines = File.ReadAllLines(saved);
                 Assert.Contains("Cycle,3,2,3,,,,,,,,,,", lines);
-                Assert.Contains(locked ? "memo,\"a, b\",,,,,,,,,,,," : "memo,\"a, b\",,,,,,,,,,,,", lines);
+                Assert.Contains("memo,\"a, b\",,,,,,,,,,,,", lines);
                 h.Fire("EditStep_Default_bt_Click");
                 h.Call("Identification_CsvFile", saved);
                 Assert.Equal(before, Snapshot(h));
