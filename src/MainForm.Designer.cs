@@ -1548,6 +1548,7 @@ namespace PSW_TestMode_Writing
             // PswMemory_dgv
             // 
             this.PswMemory_dgv.AllowUserToAddRows = false;
+            this.PswMemory_dgv.DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             this.PswMemory_dgv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn2,
             this.dataGridViewTextBoxColumn3});

@@ -128,6 +128,7 @@ namespace PSW_TestMode_Writing
             PswMemory_dgv[0, row].Style.BackColor = Color.FromArgb(192, 255, 255);
             PswMemory_dgv[0, row].Style.SelectionBackColor = PswMemory_dgv[0, row].Style.BackColor;
             PswMemory_dgv[1, row].Style.BackColor = PswMemory_dgv[0, row].Style.BackColor;
+            PswMemory_dgv.Invalidate();
         }
 
         private void SetView_CondMemo_txt()
