@@ -99,6 +99,16 @@ namespace PSW_TestMode_Writing.Tests
             Assert.Empty(Answer(DialogResult.OK, () => Fire("Open_bt_Click")));
         }
 
+        /// <summary>Starts the stand-in, links COM4 to it and connects to it over USB.</summary>
+        public void ConnectUsb()
+        {
+            LinkCom("COM4", StartSupply());
+            Get<RadioButton>("Connect_Usb_rd").Checked = true;
+            Fire("ComPortSearch_bt_Click");
+            Get<ListBox>("ComPort_lst").SelectedIndex = 0;
+            Assert.Empty(Answer(DialogResult.OK, () => Fire("Open_bt_Click")));
+        }
+
         /// <summary>Links COMn in the working directory to the stand-in's port, as the README does.</summary>
         public void LinkCom(string com, int port)
         {

@@ -29,11 +29,7 @@ namespace PSW_TestMode_Writing.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                h.LinkCom("COM4", h.StartSupply());
-                h.Get<RadioButton>("Connect_Usb_rd").Checked = true;
-                h.Fire("ComPortSearch_bt_Click");
-                h.Get<ListBox>("ComPort_lst").SelectedIndex = 0;
-                Assert.Empty(FormHarness.Answer(DialogResult.OK, () => h.Fire("Open_bt_Click")));
+                h.ConnectUsb();
                 Assert.Equal(new[] { "STANDIN-80-27", "SN000001" }, new[] { h.Text("UnitName_lbl"), h.Text("UnitSerial_no_lbl") });
                 Assert.Equal("28.350 ", h.Get<DataGridView>("PswSpec_dgv")[2, 1].Value);
                 Assert.Equal("N/N", h.Memory(1));
@@ -56,12 +52,8 @@ namespace PSW_TestMode_Writing.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                h.LinkCom("COM4", h.StartSupply());
-                h.Get<RadioButton>("Connect_Usb_rd").Checked = true;
+                h.ConnectUsb();
                 ListBox ports = h.Get<ListBox>("ComPort_lst");
-                h.Fire("ComPortSearch_bt_Click");
-                ports.SelectedIndex = 0;
-                Assert.Empty(FormHarness.Answer(DialogResult.OK, () => h.Fire("Open_bt_Click")));
                 h.Fire("Set_AddrList_bt_Click");
                 h.Fire("Close_bt_Click");
                 ListBox list = h.Get<ListBox>("ConnectTbl_lst");
