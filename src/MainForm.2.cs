@@ -492,12 +492,14 @@ namespace PSW_TestMode_Writing
 
         private string SaveFolderSelect(string path)
 		{
-			FolderBrowserDialog fs = new FolderBrowserDialog();
-			fs.Description = s_MsgData[44, s_LanguageSet] + "\r\n " + path;
-			fs.SelectedPath = path;
-			fs.ShowNewFolderButton = true;
-			if (fs.ShowDialog(this) != DialogResult.OK) return "";
-			return fs.SelectedPath;
+			using (FolderBrowserDialog fs = new FolderBrowserDialog())
+			{
+				fs.Description = s_MsgData[44, s_LanguageSet] + "\r\n " + path;
+				fs.SelectedPath = path;
+				fs.ShowNewFolderButton = true;
+				if (fs.ShowDialog(this) != DialogResult.OK) return "";
+				return fs.SelectedPath;
+			}
         }
 
         /// <summary>ファイルパスの指定ファイルを開く処理</summary>

@@ -85,9 +85,9 @@ namespace PSW_TestMode_Writing
 				if( 0 <= strLines.IndexOf(",") ) strLines = "\"" + strLines + "\"";	//行内にCSV区切りがあったら「"」で囲む。
 				// The padding keeps every header record at the same field count as the step rows.
 				fp.WriteLine( "memo," + strLines + ",,,,,,,,,,,," );		//ヘッダ部設定
-				// Split on a text that ends with a newline gives a trailing empty entry. It is
-				// dropped only when it is the last element; empty lines in the middle are kept as
-				// memo lines.
+				// Split on a text that ends with a newline gives a trailing empty entry. It is still
+				// written, as a last empty memo record, so the memo read back ends with the same
+				// newline, and the loop ends there; empty lines in the middle are kept as memo lines.
 				if( lines[i] == ""  &&  lines.Length <= i + 1 ) break;		//最後尾の「""」は外す。
 			}
 

@@ -738,17 +738,18 @@ namespace PSW_TestMode_Writing
 			{
 				return;
 			}
+			// Cleared before the sends, so a send that fails and calls back here returns at once.
+			s_TcpState = false;
             Send_SocketData("*CLS\n");
             Send_SocketData(":SYST:COMM:RLST LOC\n");
             System.Threading.Thread.Sleep(250);
-            if (m_TcpClient != null && m_TcpClient.Connected)
+            if (m_TcpClient != null)
 			{
 				m_NetworkStream.Close();
 				m_TcpClient.Close();
 			}
 			m_NetworkStream = null;
 			m_TcpClient = null;
-			s_TcpState = false;
             
 		}
 		#endregion
@@ -1030,7 +1031,7 @@ namespace PSW_TestMode_Writing
         /// param[]:XWidth		横幅
         /// param[]:YWidth		縦幅
         /// param[]:LineWidth	線の太さ(0:ベタ 1-99:四角 100-999:円(100の位:線の種類 0-9:線の太さ))
-        /// param[]:FillColor	塗りつぶし色(0：黒 1：青 2：赤 3：ピンク 4：緑 5：水色 6：黄 7：白 8：橙 9：灰 10：薄灰 11:深桃 12:茶 13:紫 14:紺 15:紫２)
+        /// param[]:FillColor	塗りつぶし色(0：黒 1：青 2：赤 3：ピンク 4：緑 5：水色 6：黄 7：白 8：橙 9：灰 10：薄灰 11:深桃 12:茶 13:紫 14:深緑 15:紫２)
         /// </summary>
         private void GraphPaint(double xp, double yp, double xw, double yw, int line, int color)
         {
@@ -1066,7 +1067,7 @@ namespace PSW_TestMode_Writing
         //    param[]:XPosition2		X座標終了
         //    param[]:YPosition2		Y座標終了
         //    param[]:LineWidth			線の太さ(0:ベタ 1-99:四角 100-999:円(100の位:線の種類 0-9:線の太さ))
-        //    param[]:FillColor			塗りつぶし色(0：黒 1：青 2：赤 3：ピンク 4：緑 5：水色 6：黄 7：白 8：橙 9：灰 10：薄灰 11:深桃 12:茶 13:紫 14:紺 15:紫２)
+        //    param[]:FillColor			塗りつぶし色(0：黒 1：青 2：赤 3：ピンク 4：緑 5：水色 6：黄 7：白 8：橙 9：灰 10：薄灰 11:深桃 12:茶 13:紫 14:深緑 15:紫２)
         //
         private void GraphLine(double xsp, double ysp, double xep, double yep, int line, int color)
         {
@@ -1101,7 +1102,7 @@ namespace PSW_TestMode_Writing
         //------------
         //	色設定
         //
-        //    param[]:FillColor			塗りつぶし色(0:黒 1:青 2:赤 3:ピンク 4:緑 5:水色 6:黄 7:白 8:橙 9:灰 10:薄灰 11:深桃 12:茶 13:紫 14:紺 15:紫２)
+        //    param[]:FillColor			塗りつぶし色(0:黒 1:青 2:赤 3:ピンク 4:緑 5:水色 6:黄 7:白 8:橙 9:灰 10:薄灰 11:深桃 12:茶 13:紫 14:深緑 15:紫２)
         //------------
         private Brush GraphColor(int color)
         {
@@ -1149,7 +1150,7 @@ namespace PSW_TestMode_Writing
         //
         //    param[]:XPosition			X座標
         //    param[]:YPosition			Y座標
-        //    param[]:FillColor			色(0：黒 1：青 2：赤 3：ピンク 4：緑 5：水色 6：黄 7：白 8：橙 9：灰 10：薄灰 11:深桃 12:茶 13:紫 14:紺 15:紫２)
+        //    param[]:FillColor			色(0：黒 1：青 2：赤 3：ピンク 4：緑 5：水色 6：黄 7：白 8：橙 9：灰 10：薄灰 11:深桃 12:茶 13:紫 14:深緑 15:紫２)
         //    param[]:Angle				方向(0:通常 1:縦書き 2:90° 3:180° 4:270°)
         //    param[]:Size				サイズ(文字単位)
         //    param[]:Msg				文字列

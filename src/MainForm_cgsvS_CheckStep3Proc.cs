@@ -53,12 +53,14 @@ namespace PSW_TestMode_Writing
                 fp.Close();
 
             }
-            catch
+            catch (System.Exception e)
             {
                 if (fp != null)
                 {
                     fp.Close();
                 }
+                if (s_LanguageSet == 1) Disp_ErrorMsg(0, s_MsgData[42, s_LanguageSet] + fname);
+                else Disp_ErrorMsg(0, e.Message);
             }
         }
 

@@ -220,6 +220,11 @@ namespace PSW_TestMode_Writing.Tests
                     "BOGus              ->", "SYST:ERR?          <- -113,\"Undefined header\"" }, System.Linq.Enumerable.Cast<object>(log.Items));
                 h.Fire("Cont_DeleteResult_bt_Click");
                 Assert.Empty(log.Items);
+
+                // The link drops: the failed send closes the socket once, without sending again.
+                h.Get<System.Net.Sockets.TcpClient>("m_TcpClient").Client.Shutdown(System.Net.Sockets.SocketShutdown.Both);
+                h.Fire("Cont_Cls_bt_Click");
+                Assert.Null(h.Get<System.Net.Sockets.TcpClient>("m_TcpClient"));
             }
         }
     }
