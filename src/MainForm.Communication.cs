@@ -323,7 +323,7 @@ namespace PSW_TestMode_Writing
 
 			byte[] misc2 = Encoding.ASCII.GetBytes(s_WorkBuf488.Length.ToString().Trim());
 			// The buffer holds the header, the length digits and the file bytes, plus two more:
-			// one for the digit-count byte and one for the closing SLD_VSR_D.
+			// one for the digit-count byte and one for the closing line feed.
 			byte[] sedBuf = new byte[send1.Length + misc2.Length + s_WorkBuf488.Length + 2];
 
 			int ii, pos = 0;
@@ -332,11 +332,11 @@ namespace PSW_TestMode_Writing
 				sedBuf[pos] = send1[ii];
 				pos++;
 			}
-			// The byte after '#' is the digit count of the length field, offset by OPT_CODE_CAP,
+			// The byte after '#' is the digit count of the length field, written as an ASCII digit,
 			// as in an IEEE 488.2 definite-length block. A 1234-byte file gives the length text
 			// "1234", so this byte encodes 4 digits; the device reads those digits and then
 			// exactly 1234 data bytes.
-			sedBuf[pos++] = (byte)(misc2.Length + OPT_CODE_CAP);
+			sedBuf[pos++] = (byte)(misc2.Length + '0');
 			for (ii = 0; ii < misc2.Length;ii++)
 			{
 				sedBuf[pos] = misc2[ii];
@@ -347,9 +347,9 @@ namespace PSW_TestMode_Writing
 				sedBuf[pos] = s_WorkBuf488[ii];
 				pos++;
 			}
-			// The block ends with SLD_VSR_D, the same byte that Socket_ReadScan treats as the end
+			// The block ends with a line feed, the same byte that Socket_ReadScan treats as the end
 			// of a reply line.
-			sedBuf[pos] = SLD_VSR_D;
+			sedBuf[pos] = (byte)'\n';
 			
 			switch (s_IF_Mode)
 			{
@@ -831,9 +831,9 @@ namespace PSW_TestMode_Writing
 			for (pos = 0; pos < leng; pos++)
 			{
 				Byte cir = send1[pos];
-				// SLD_VSR_D ends a line. The collected text moves to the list and the label
+				// A line feed ends a line. The collected text moves to the list and the label
 				// restarts empty.
-				if (cir == SLD_VSR_D)
+				if (cir == '\n')
 				{	
 					Lan_ReciveData_lst.Items.Add(Lan_ReciveData_lbl.Text);
 					Lan_ReciveData_lbl.Text = "";		
@@ -1226,8 +1226,8 @@ namespace PSW_TestMode_Writing
         #region	一時的なデバッグディスプレイの有り無し切り替え
         private void EditFolerName_txt_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Typing the OPT_CODE_LOG_0 character in this box shows or hides the debug checkbox.
-			if (e.KeyChar == OPT_CODE_LOG_0)
+			// Typing Ctrl+Q (character 17) in this box shows or hides the debug checkbox.
+			if (e.KeyChar == 17)
 			{
 				Debug_chk.Visible = ((Debug_chk.Visible) ? false : true);
 			}
@@ -1345,8 +1345,8 @@ namespace PSW_TestMode_Writing
                 default:
                     break;
             }
-            // Every memory row up to the SLD_VSR_D count is set to "N".
-            for (ii = 0; ii < SLD_VSR_D; ii++)
+            // All ten memory rows are set to "N".
+            for (ii = 0; ii < 10; ii++)
             {
                 PswMemory_dgv[0, ii].Value = "N";
                 PswMemory_dgv[1, ii].Value = "N";
@@ -1361,7 +1361,7 @@ namespace PSW_TestMode_Writing
 
         private void Debug_ManualDataNoSet_bt_Click(object sender, EventArgs e)
         {
-            for (int ii = 0; ii < SLD_VSR_D; ii++)
+            for (int ii = 0; ii < 10; ii++)
             {
                 PswMemory_dgv[0, ii].Value = "N";
                 PswMemory_dgv[1, ii].Value = "N";

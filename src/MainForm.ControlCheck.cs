@@ -246,10 +246,10 @@ namespace PSW_TestMode_Writing
             if (Connect_Usb_rd.Checked)
             {
                 if (ComPort_lst.SelectedIndex < 0) { return; }
-                // The key is padded to OPT_CODE_NONE characters so that COM entries have the same
+                // The key is padded to 15 characters so that COM entries have the same
                 // width as IP keys such as "192.168.  1. 10". All entries then compare and sort
                 // alike.
-                tmp = (ComPort_lst.Text.Substring(0, 7) + "           ").Substring(0, OPT_CODE_NONE);
+                tmp = (ComPort_lst.Text.Substring(0, 7) + "           ").Substring(0, 15);
             }
             else if (ConnectTbl_lst.SelectedIndex < 0)
             {
@@ -260,17 +260,17 @@ namespace PSW_TestMode_Writing
             }
             else
             {
-                tmp = ConnectTbl_lst.Items[ConnectTbl_lst.SelectedIndex].ToString().Substring(0, OPT_CODE_NONE);
+                tmp = ConnectTbl_lst.Items[ConnectTbl_lst.SelectedIndex].ToString().Substring(0, 15);
             }
             string data = tmp + " | " +
-                          (UnitName_lbl.Text + "                    ").Substring(0, OPT_CODE_LOG_1) + " | " +
+                          (UnitName_lbl.Text + "                    ").Substring(0, 19) + " | " +
                           UnitSerial_no_lbl.Text;
             for (int ii = 0; ii < ConnectTbl_lst.Items.Count; ii++)
             {
                 string buf = ConnectTbl_lst.Items[ii].ToString();
                 // An entry whose key matches is replaced in place instead of being added again, so
                 // each port or address appears once.
-                if (tmp == buf.Substring(0, OPT_CODE_NONE))
+                if (tmp == buf.Substring(0, 15))
                 {
                     // Position 18 is the first character of the unit name field. A blank name in
                     // the new data would overwrite a named entry, so the user is asked first.
@@ -511,9 +511,9 @@ namespace PSW_TestMode_Writing
                         return;
                     }
                     Cont_TestOn_pgb.Value = cnt;
-                    // SLD_ISR_D tenths of a second are allowed before the reply is checked for
+                    // 12 tenths of a second are allowed before the reply is checked for
                     // STOP and the progress bar is shown.
-                    if (SLD_ISR_D < cnt)
+                    if (12 < cnt)
                     {
                         // Substring(0, 4) throws on a reply shorter than four characters. The
                         // outer catch then shows the message.
@@ -857,7 +857,7 @@ namespace PSW_TestMode_Writing
             }
             if ((int)Cycle_End_nud.Maximum < s_Execute_End)
             {
-                Set_StepDataErrorMsg(ref err, s_MsgData[OPT_CODE_UVP_S, s_LanguageSet]);
+                Set_StepDataErrorMsg(ref err, s_MsgData[46, s_LanguageSet]);
             }
             if (s_Execute_Start > (int)Cycle_Start_nud.Value)
             {
@@ -865,7 +865,7 @@ namespace PSW_TestMode_Writing
             }
             if (s_Execute_Start > (int)Cycle_End_nud.Value)
             {
-                Set_StepDataErrorMsg(ref err, s_MsgData[OPT_CODE_CAP_M, s_LanguageSet]);
+                Set_StepDataErrorMsg(ref err, s_MsgData[50, s_LanguageSet]);
             }
             if (s_Execute_End < (int)Cycle_End_nud.Value)
             {
@@ -874,9 +874,9 @@ namespace PSW_TestMode_Writing
             // A blank line separates the layout errors from the per-step errors that follow.
             if (0 < err) { StepDataErrorMsg_txt.Text += "\r\n"; }
 
-            // The row scan stops once err reaches OPT_CODE_CAP_M, which limits how long the error
+            // The row scan stops once err reaches 50, which limits how long the error
             // text can grow.
-            for (int ii = 0; (ii < cnt) && (err < OPT_CODE_CAP_M); ii++)
+            for (int ii = 0; (ii < cnt) && (err < 50); ii++)
             {
                 Chk_StepLineData(func, ref err, ii);
             }
@@ -903,7 +903,7 @@ namespace PSW_TestMode_Writing
             // duration check
             switch (data & 0xf0)
             {
-                case 0x10:
+                case OPT_CODE_LOG:
                     if (data == OPT_CODE_LOG_1)
                     {
                         Chk_Option_FuncData(OPT_CODE_LOG_1, buf, ref msg);
@@ -912,7 +912,7 @@ namespace PSW_TestMode_Writing
                     // )" block, so err rises by at most one per row.
                     if (0 < msg.Length) { Set_StepDataErrorMsg(ref err, "Step " + (row + 1).ToString() + " )\r\n" + msg); }
                     break;
-                case 0x20:
+                case OPT_CODE_UVP:
                     Chk_Option_FuncData(1, buf, ref msg);
                     buf = Get_DataGridViewStr(3, row, StepList_dgv);
                     Chk_Option_FuncData(OPT_CODE_UVP, buf, ref msg);
@@ -920,7 +920,7 @@ namespace PSW_TestMode_Writing
                     Chk_Option_FuncData(OPT_CODE_UVP_S, buf, ref msg);
                     if (0 < msg.Length) { Set_StepDataErrorMsg(ref err, "Step " + (row + 1).ToString() + " )\r\n" + msg); }
                     break;
-                case 0x30:
+                case OPT_CODE_CAP:
                     Chk_Option_FuncData(1, buf, ref msg);
                     if (data == OPT_CODE_CAP_C)
                     {
@@ -952,7 +952,7 @@ namespace PSW_TestMode_Writing
                         }
                         else
                         {
-                            msg += s_MsgData[SLD_VSR_D, s_LanguageSet];
+                            msg += s_MsgData[10, s_LanguageSet];
                         }
                     }
                     buf = Get_DataGridViewStr(8, row, StepList_dgv);            // CVHS-CCHS-CVLS-CCLS
@@ -962,12 +962,12 @@ namespace PSW_TestMode_Writing
                         {
                             if (row == 0)
                             {
-                                msg += s_MsgData[SLD_ISR_U, s_LanguageSet];
+                                msg += s_MsgData[11, s_LanguageSet];
                             }
                         }
                         else
                         {
-                            msg += s_MsgData[SLD_ISR_D, s_LanguageSet];
+                            msg += s_MsgData[12, s_LanguageSet];
                         }
                     }
                     Chk_SelectData(9, row, 4, func, ref msg);
@@ -1004,14 +1004,14 @@ namespace PSW_TestMode_Writing
                     break;
                 case 3:               min = 0.001; max = 999999999.999; err = err2 = 54;
                     break;
-                case 19: min = 0.1; max = 999.9; err = err2 = 55;
+                case OPT_CODE_LOG_1: min = 0.1; max = 999.9; err = err2 = 55;
                     break;
-                case 32: min = 0.1; max = 60.0; err = err2 = 56;
+                case OPT_CODE_UVP: min = 0.1; max = 60.0; err = err2 = 56;
                     break;
                 // The upper limit for this code comes from the first data row, third column of
                 // PswSpec_dgv. The fixed default is used when that cell does not parse as a
                 // number.
-                case 46: min = 0.1; err = err2 = OPT_CODE_CAP_C;
+                case OPT_CODE_UVP_S: min = 0.1; err = err2 = 62;
                     if (!double.TryParse(Get_DataGridViewStr(2, 0, PswSpec_dgv), out max))
                     {
                         max = 1000000.0;

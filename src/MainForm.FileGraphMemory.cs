@@ -182,7 +182,7 @@ namespace PSW_TestMode_Writing
 			ofile.InitialDirectory = fpath;									//ファイル選択のディレクトリパス。
 			ofile.Filter = s_MsgData[ 21 , s_LanguageSet ];
 			ofile.FilterIndex = 1;
-			if( mode == 1 ) ofile.Title = s_MsgData[OPT_CODE_CAP , s_LanguageSet ];		//オープン時はCapが付く。
+			if( mode == 1 ) ofile.Title = s_MsgData[48 , s_LanguageSet ];		//オープン時はCapが付く。
 			else			ofile.Title = s_MsgData[22 , s_LanguageSet ];
 			ofile.RestoreDirectory = true;
 			ofile.CheckFileExists = true;
@@ -227,7 +227,7 @@ namespace PSW_TestMode_Writing
 			ofile.InitialDirectory = fpath;						//ファイル選択のディレクトリパス。
 			ofile.Filter = s_MsgData[ 47 , s_LanguageSet ];
 			ofile.FilterIndex = 1;
-			ofile.Title = s_MsgData[OPT_CODE_CAP , s_LanguageSet ];		//オープン時はCapが付く。
+			ofile.Title = s_MsgData[48 , s_LanguageSet ];		//オープン時はCapが付く。
 			ofile.RestoreDirectory = true;
 			ofile.CheckFileExists = true;
 			ofile.CheckPathExists = true;
@@ -265,7 +265,7 @@ namespace PSW_TestMode_Writing
 			}
 
 			int	xp = 60;			//グラフの左余白
-			int	yp = OPT_CODE_NONE;			//上余白
+			int	yp = 15;			//上余白
 			gW     = 750;			//グラフの横幅
 			gH     = 120;			//グラフの縦幅
 
@@ -273,7 +273,7 @@ namespace PSW_TestMode_Writing
 			yp     = yp + gH + 25;				//次のグラフの上端と下端
 			s_Gview[1].Init_XyPos(xp, yp + gH, xp + gW, yp );
 			yp     = yp + gH + 25;				//次のグラフの上端と下端
-			gH     = OPT_CODE_CAP;
+			gH     = 48;
 			s_Gview[2].Init_XyPos(xp, yp + gH, xp + gW, yp );
 
 			Draw_DataGrap();
@@ -296,13 +296,13 @@ namespace PSW_TestMode_Writing
 				// below (offset 13) line up with them.
 				for( double lx = 0 ; lx < 90 ; lx += 25 )
 				{
-					GraphLine( gx , gy + lx + bias , gw , gy + lx + bias , SLD_ISR_U , 9 );
+					GraphLine( gx , gy + lx + bias , gw , gy + lx + bias , 11 , 9 );
 				}
 				// Vertical grid lines every 75 px give ten divisions across the 750 px graph
 				// width.
 				for( double ly = 75 ; ly < 730 ; ly += 75 )
 				{
-					GraphLine( gx + ly , gy , gx + ly , gh , SLD_ISR_U , 9 );
+					GraphLine( gx + ly , gy , gx + ly , gh , 11 , 9 );
 				}
 
 				bias = 13;
@@ -312,30 +312,31 @@ namespace PSW_TestMode_Writing
 					msg = msg.Trim();							//前の空白を除く
 					GraphStringSet( (int)gx-msg.Length*8-3 , 
 									(int)(gy+ly+bias) , 
-									strCor , 0 , SLD_VSR_D , msg );
+									strCor , 0 , 10 , msg );
 				}
-				// The first graph uses the voltage pen colour; the second uses colour 1.
-				strCor = 1;
+				// The first graph uses the voltage pen colour; the second uses the current pen
+				// colour.
+				strCor = DROW_PEN_CURR;
 			}
 
 			//Cycle線
-			strCor = 0;
+			strCor = DROW_PEN_OUTP;
 			s_Gview[2].Get_AreaPos( out gx , out gy , out gw , out gh );
 			GraphPaint( gx - 1 ,   gy - 1 , gw - gx + 2 , gh - gy + 2 , 1 , 0 );
 			bias = 8;
-			GraphLine( gx , gy + bias , gw , gy + bias , SLD_ISR_U , 9 );
+			GraphLine( gx , gy + bias , gw , gy + bias , 11 , 9 );
 			GraphStringSet( (int)gx-30 , 
 							(int)(gy+bias-5) , 
-							strCor , 0 , SLD_VSR_D , "ON" );
+							strCor , 0 , 10 , "ON" );
 			bias = 40;
-			GraphLine( gx , gy + bias , gw , gy + bias , SLD_ISR_U , 9 );
+			GraphLine( gx , gy + bias , gw , gy + bias , 11 , 9 );
 			GraphStringSet( (int)gx-30 , 
 							(int)(gy+bias-5) , 
-							strCor , 0 , SLD_VSR_D , "OFF" );
+							strCor , 0 , 10 , "OFF" );
 
 			for( double ly = 75 ; ly < 730 ; ly += 75 )
 			{
-				GraphLine( gx + ly , gy , gx + ly , gh , SLD_ISR_U , 9 );
+				GraphLine( gx + ly , gy , gx + ly , gh , 11 , 9 );
 			}
 
 			bias = 0;
@@ -345,7 +346,7 @@ namespace PSW_TestMode_Writing
 				msg = (ly.ToString() + "%").Trim();		//前の空白を除く
 				GraphStringSet( (int)(gx+bias)-(msg.Length*4) , 
 				                (int)(gh+ 5 ) , 
-				                1 , 0 , SLD_VSR_D , msg );
+				                1 , 0 , 10 , msg );
 				bias += 75;		//xポットの開始位置余白
 			}
 
@@ -365,7 +366,7 @@ namespace PSW_TestMode_Writing
 
 		private void Draw_GraphUnitMassage()
 		{
-			int		diff = OPT_CODE_CAP_M;		//上下左右の余白
+			int		diff = 50;		//上下左右の余白
 			double	x0 , y1 , x1 , y0;
 			string	msg;
 
@@ -378,18 +379,18 @@ namespace PSW_TestMode_Writing
 				GraphPaint( (int)x0-diff,  (int)y0,   14, y1-y0-5 ,0 , 7 );
 				GraphStringSet( (int)x0-diff, 
 				                (int)y1-25, 
-				                strCor , 4 , SLD_VSR_D , msg );
+				                strCor , 4 , 10 , msg );
 				msg    = s_ButtonMsg[ 60 , s_LanguageSet ];
-				strCor = 1;
+				strCor = DROW_PEN_CURR;
 			}
 
 			//----- Cycle Y軸の項目名
-			strCor = 0;
+			strCor = DROW_PEN_OUTP;
 			s_Gview[2].Get_AreaPos( out x0 , out y0 , out x1 , out y1 );
 			GraphPaint( (int)x0-diff,  (int)y0,   14, y1-y0-5 ,0 , 7 );
 			GraphStringSet( (int)x0-diff, 
-			                (int)y1-SLD_ISR_U, 
-			                strCor , 4 , SLD_VSR_D , s_ButtonMsg[ 61 , s_LanguageSet ] );
+			                (int)y1-11, 
+			                strCor , 4 , 10 , s_ButtonMsg[ 61 , s_LanguageSet ] );
 
 			//----- X軸の項目名
 			GraphPaint( (int)x0+360, (int)y1+  23,  150,14, 0 , 7 );
@@ -397,11 +398,11 @@ namespace PSW_TestMode_Writing
 			{
 				GraphStringSet( (int)x0+360, 
 				                (int)y1+  23, 
-				                1 , 0 , SLD_VSR_D , s_ButtonMsg[ OPT_CODE_CAP_C , s_LanguageSet ] );
+				                1 , 0 , 10 , s_ButtonMsg[ 62 , s_LanguageSet ] );
 			}else{
 				GraphStringSet( (int)x0+360, 
 				                (int)y1+  23, 
-				                1 , 0 , SLD_VSR_D , s_ButtonMsg[ 63 , s_LanguageSet ] );
+				                1 , 0 , 10 , s_ButtonMsg[ 63 , s_LanguageSet ] );
 			}
 
 			GraphView_pbx.Refresh();
@@ -524,14 +525,14 @@ namespace PSW_TestMode_Writing
 			//OVP/OCP線の描画
 			if( s_ConectState )
 			{
-				Draw_SelectDataLine( 5, 2, 0, 1, 2, gst );
-				Draw_SelectDataLine( 6, 3, 1, 1, 2, gst );
+				Draw_SelectDataLine( 5, 2, 0, 1, DROW_PEN_OVP, gst );
+				Draw_SelectDataLine( 6, 3, 1, 1, DROW_PEN_OCP, gst );
 			}
 
 			//データ線の描画
 			Draw_SelectDataLine( 3, 0, 0, 1, DROW_PEN_VOLT, gst );		//Volt
-			Draw_SelectDataLine( 4, 1, 1, 1, 1, gst );						//Curr
-			Draw_SelectDataLine( 1, 0, 2, 2, 0, gst );						//Mode
+			Draw_SelectDataLine( 4, 1, 1, 1, DROW_PEN_CURR, gst );		//Curr
+			Draw_SelectDataLine( 1, 0, 2, 2, DROW_PEN_OUTP, gst );		//Mode
 
 			GraphView_pbx.Refresh();
 		}
@@ -702,9 +703,9 @@ namespace PSW_TestMode_Writing
 			double	StepTime = 0;
 			string	time = Get_DataGridViewStr( 2 , row , StepList_dgv );		//ステップ時間
 			int		chk  = Get_OptionCode( Get_DataGridViewStr( 0 , row , StepList_dgv ) );
-			// Option codes from 16 up to OPT_CODE_UVP, and codes with a blank time, count as a
-			// fixed 0.01 s so the step still takes up width.
-			if( chk >= 16 ) 
+			// Option codes from OPT_CODE_LOG up to OPT_CODE_UVP, and codes with a blank time, count
+			// as a fixed 0.01 s so the step still takes up width.
+			if( chk >= OPT_CODE_LOG ) 
 			{
 				if( chk < OPT_CODE_UVP ) 			return 0.01;
 				if( time == "" ) 					return 0.01;
@@ -760,7 +761,7 @@ namespace PSW_TestMode_Writing
 			if( Connect_Lan_rd.Checked )
 			{
 				string	ipadd = "";
-				if( 0 <= ConnectTbl_lst.SelectedIndex ) ipadd = ConnectTbl_lst.Text.ToString().Substring( 0 , OPT_CODE_NONE ).Replace(" ","");
+				if( 0 <= ConnectTbl_lst.SelectedIndex ) ipadd = ConnectTbl_lst.Text.ToString().Substring( 0 , 15 ).Replace(" ","");
 				else ipadd = IpAddr_0_nud.Value.ToString("##0") + "." +
 							 IpAddr_1_nud.Value.ToString("##0") + "." +
 							 IpAddr_2_nud.Value.ToString("##0") + "." +
@@ -843,7 +844,7 @@ namespace PSW_TestMode_Writing
 
 		private void Init_PswMemoryTable()
 		{
-			for( int r = 0 ; r < SLD_VSR_D ; r++ )
+			for( int r = 0 ; r < 10 ; r++ )
 			{
 				PswMemory_dgv[0,r].Value = "";
 				PswMemory_dgv[1,r].Value = "";
@@ -857,7 +858,7 @@ namespace PSW_TestMode_Writing
 			// Seeded non-empty so the loop runs; it stops at the first memory slot whose query
 			// returns "", and that failure clears the whole table.
 			string	bff = "A";						//失敗時に""を入れるため
-			for( int r = 1 ; r <= SLD_VSR_D && bff != "" ; r++ )
+			for( int r = 1 ; r <= 10 && bff != "" ; r++ )
 			{
 				bff = Update_PswMemoryTable( r );
 			}
@@ -895,7 +896,7 @@ namespace PSW_TestMode_Writing
 
 		private void AllClear_PswMemory_bt_Click(object sender, System.EventArgs e)
 		{
-			if( Disp_QuestionMsg( OPT_CODE_UVP ) == DialogResult.Yes )
+			if( Disp_QuestionMsg( 32 ) == DialogResult.Yes )
 			{
 				AllClear_PswMemory_bt.Enabled = false;
 				Send_IfData( "MEMory:DELete:ALL" );
@@ -993,7 +994,7 @@ namespace PSW_TestMode_Writing
 			t0xxFolerName_txt.Text = folda;
 
 			string	msg = "";
-			for( int r = 1 ; r <= SLD_VSR_D ; r++ )
+			for( int r = 1 ; r <= 10 ; r++ )
 			{
 				string	sta = Update_PswMemoryTable( r );		//"1","2","3"
 				Read_PswMemoryData( 0 , r , sta , ref msg );	//CSV
@@ -1079,7 +1080,7 @@ namespace PSW_TestMode_Writing
 			// The reply starts with a '#' byte (35) and a digit giving how many length digits
 			// follow; only 1 to 8 length digits are accepted, so a count can never exceed eight
 			// decimal places.
-			int	ln = lbf1[1] - OPT_CODE_CAP;
+			int	ln = lbf1[1] - '0';
 			if( lbf1[0] != 35 || ln < 1 || 8 < ln ) return;
 
 			//***** データ文書長の取得

@@ -474,10 +474,10 @@ namespace PSW_TestMode_Writing
         private bool Chk_StepEditCell(int col, int row)
 		{
 			int cod = Get_OptionCode(Get_DataGridViewStr(0, row, StepList_dgv));
-			// Non-option rows (code below 16) are always editable. For option rows only columns 2
-			// and up are tested: column col is editable when bit (col - 1) is set in both the
-			// row's code and OPT_CODE_NONE. Columns 0 and 1 are never locked here.
-			if (16 <= cod && 1 < col && (cod & OPT_CODE_NONE & (0x001 << (col - 1))) == 0) return false;
+			// Non-option rows (code below OPT_CODE_LOG) are always editable. For option rows only
+			// columns 2 and up are tested: column col is editable when bit (col - 1) is set in the
+			// low four bits of the row's code. Columns 0 and 1 are never locked here.
+			if (OPT_CODE_LOG <= cod && 1 < col && (cod & 0x00f & (0x001 << (col - 1))) == 0) return false;
 			return true;
         }
 
