@@ -291,7 +291,7 @@ namespace PSW_TestMode_Writing
 			MemoryAccsessON();
 			// The "##" format drops a leading zero, so slot 5 becomes "5" and slot 12 becomes
 			// "12"; slot 0 gives an empty string between the quotes.
-			string misc1 = ("\"" + mem.ToString("##") + "\"");
+			string memName = ("\"" + mem.ToString("##") + "\"");
 
 			s_WorkBuf488 = null;
 			// msg starts as a failure text and is cleared only after a send is dispatched, so any
@@ -319,12 +319,12 @@ namespace PSW_TestMode_Writing
 			string sendTitle = ((mode == 1) ? "MEMory:DATA:TST " : "MEMory:DATA:CSV ");
 			// Header form is "MEMory:DATA:CSV "<mem>",#"; mode 1 sends the TST variant and any
 			// other mode sends CSV.
-			byte[] send1 = Encoding.ASCII.GetBytes(sendTitle + misc1 + ",#");
+			byte[] send1 = Encoding.ASCII.GetBytes(sendTitle + memName + ",#");
 
-			byte[] misc2 = Encoding.ASCII.GetBytes(s_WorkBuf488.Length.ToString().Trim());
+			byte[] lengthDigits = Encoding.ASCII.GetBytes(s_WorkBuf488.Length.ToString().Trim());
 			// The buffer holds the header, the length digits and the file bytes, plus two more:
 			// one for the digit-count byte and one for the closing line feed.
-			byte[] sedBuf = new byte[send1.Length + misc2.Length + s_WorkBuf488.Length + 2];
+			byte[] sedBuf = new byte[send1.Length + lengthDigits.Length + s_WorkBuf488.Length + 2];
 
 			int ii, pos = 0;
 			for (ii = 0; ii < send1.Length;ii++)
@@ -336,10 +336,10 @@ namespace PSW_TestMode_Writing
 			// as in an IEEE 488.2 definite-length block. A 1234-byte file gives the length text
 			// "1234", so this byte encodes 4 digits; the device reads those digits and then
 			// exactly 1234 data bytes.
-			sedBuf[pos++] = (byte)(misc2.Length + '0');
-			for (ii = 0; ii < misc2.Length;ii++)
+			sedBuf[pos++] = (byte)(lengthDigits.Length + '0');
+			for (ii = 0; ii < lengthDigits.Length;ii++)
 			{
-				sedBuf[pos] = misc2[ii];
+				sedBuf[pos] = lengthDigits[ii];
 				pos++;
 			}
 			for (ii = 0; ii < s_WorkBuf488.Length; ii++)
@@ -653,11 +653,11 @@ namespace PSW_TestMode_Writing
 			{
 				serialPort1.Write(buf, 0, buf.Length);
 				stopwatch1.Stop();
-				int loop = (int)stopwatch1.ElapsedMilliseconds;
+				int elapsed = (int)stopwatch1.ElapsedMilliseconds;
                 // After writing, the code waits twice the measured write time plus 200 ms, so a
                 // write taking 300 ms is followed by an 800 ms wait for the device to take in the
                 // block.
-                System.Threading.Thread.Sleep((loop * 2) + 200);
+                System.Threading.Thread.Sleep((elapsed * 2) + 200);
 				return true;
 			}
 			catch 
@@ -825,12 +825,12 @@ namespace PSW_TestMode_Writing
 				return;
 			}
 			int pos;
-			byte[] send1 = new byte[leng];
+			byte[] recv1 = new byte[leng];
 			byte[] conv1 = new byte[1];
-			m_NetworkStream.Read(send1, 0, leng);
+			m_NetworkStream.Read(recv1, 0, leng);
 			for (pos = 0; pos < leng; pos++)
 			{
-				Byte cir = send1[pos];
+				Byte cir = recv1[pos];
 				// A line feed ends a line. The collected text moves to the list and the label
 				// restarts empty.
 				if (cir == '\n')

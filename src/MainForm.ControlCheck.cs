@@ -73,13 +73,13 @@ namespace PSW_TestMode_Writing
 
         private void Set_EnableGroup()
         {
-            bool OutputMode = (s_ConectState ? false : true);
-            Interface_gb.Enabled = OutputMode;
-            Usb_gb.Enabled = Connect_Usb_rd.Checked ? OutputMode : false;
-            Lan_gb.Enabled = Connect_Lan_rd.Checked ? OutputMode : false;
+            bool disconnected = (s_ConectState ? false : true);
+            Interface_gb.Enabled = disconnected;
+            Usb_gb.Enabled = Connect_Usb_rd.Checked ? disconnected : false;
+            Lan_gb.Enabled = Connect_Lan_rd.Checked ? disconnected : false;
             // On USB the Open button stays disabled until a COM port is selected. On LAN it
             // follows the disconnected state only.
-            Open_bt.Enabled = (Connect_Usb_rd.Checked && (ComPort_lst.SelectedIndex < 0)) ? false : OutputMode;
+            Open_bt.Enabled = (Connect_Usb_rd.Checked && (ComPort_lst.SelectedIndex < 0)) ? false : disconnected;
             Close_bt.Enabled = s_ConectState;
 
             TestControl_gb.Enabled = s_ConectState;
@@ -91,8 +91,8 @@ namespace PSW_TestMode_Writing
             Graph_Ocp_lbl.Enabled = s_ConectState;
             Graph_Ocp_txt.Enabled = s_ConectState;
 
-            ConnectTbl_lst.Enabled = OutputMode;
-            IpAddr_Del_bt.Enabled = (ConnectTbl_lst.SelectedIndex < 0) ? false : OutputMode;
+            ConnectTbl_lst.Enabled = disconnected;
+            IpAddr_Del_bt.Enabled = (ConnectTbl_lst.SelectedIndex < 0) ? false : disconnected;
             Set_AddrList_bt.Enabled = Connect_Usb_rd.Checked ? ((ComPort_lst.SelectedIndex < 0) ? false : true) : true;
 
             int stepRow = SelectDataGridViewRow(StepList_dgv);
@@ -201,11 +201,11 @@ namespace PSW_TestMode_Writing
             ManagementObjectCollection moc = mc.GetInstances();
             foreach (ManagementObject mo in moc)
             {
-                object tmp = mo.GetPropertyValue("Name");
-                if (tmp != null)
+                object name = mo.GetPropertyValue("Name");
+                if (name != null)
                 {
-                    string str = tmp.ToString();
-                    if (r.IsMatch(tmp.ToString()))
+                    string str = name.ToString();
+                    if (r.IsMatch(str))
                     {
                         namelist.Add(str);
                     }
@@ -242,27 +242,27 @@ namespace PSW_TestMode_Writing
 
         private void Set_AddrList_bt_Click(object sender, System.EventArgs e)
         {
-            string tmp = "";
+            string key = "";
             if (Connect_Usb_rd.Checked)
             {
                 if (ComPort_lst.SelectedIndex < 0) { return; }
                 // The key is padded to 15 characters so that COM entries have the same
                 // width as IP keys such as "192.168.  1. 10". All entries then compare and sort
                 // alike.
-                tmp = (ComPort_lst.Text.Substring(0, 7) + "           ").Substring(0, 15);
+                key = (ComPort_lst.Text.Substring(0, 7) + "           ").Substring(0, 15);
             }
             else if (ConnectTbl_lst.SelectedIndex < 0)
             {
-                tmp = Get_IpAddrString((int)IpAddr_0_nud.Value);
-                tmp = tmp + "." + Get_IpAddrString((int)IpAddr_1_nud.Value);
-                tmp = tmp + "." + Get_IpAddrString((int)IpAddr_2_nud.Value);
-                tmp = tmp + "." + Get_IpAddrString((int)IpAddr_3_nud.Value);
+                key = Get_IpAddrString((int)IpAddr_0_nud.Value);
+                key = key + "." + Get_IpAddrString((int)IpAddr_1_nud.Value);
+                key = key + "." + Get_IpAddrString((int)IpAddr_2_nud.Value);
+                key = key + "." + Get_IpAddrString((int)IpAddr_3_nud.Value);
             }
             else
             {
-                tmp = ConnectTbl_lst.Items[ConnectTbl_lst.SelectedIndex].ToString().Substring(0, 15);
+                key = ConnectTbl_lst.Items[ConnectTbl_lst.SelectedIndex].ToString().Substring(0, 15);
             }
-            string data = tmp + " | " +
+            string data = key + " | " +
                           (UnitName_lbl.Text + "                    ").Substring(0, 19) + " | " +
                           UnitSerial_no_lbl.Text;
             for (int ii = 0; ii < ConnectTbl_lst.Items.Count; ii++)
@@ -270,7 +270,7 @@ namespace PSW_TestMode_Writing
                 string buf = ConnectTbl_lst.Items[ii].ToString();
                 // An entry whose key matches is replaced in place instead of being added again, so
                 // each port or address appears once.
-                if (tmp == buf.Substring(0, 15))
+                if (key == buf.Substring(0, 15))
                 {
                     // Position 18 is the first character of the unit name field. A blank name in
                     // the new data would overwrite a named entry, so the user is asked first.
@@ -331,14 +331,14 @@ namespace PSW_TestMode_Writing
                 if (ConnectTbl_lst.Items[index].ToString().Substring(0, 3) == "COM")
                 {
                     Connect_Usb_rd.Checked = true;
-                    string tmp = ConnectTbl_lst.Items[index].ToString().Substring(0, 6);
-                    index = Select_ComPortIndex(tmp);
+                    string port = ConnectTbl_lst.Items[index].ToString().Substring(0, 6);
+                    index = Select_ComPortIndex(port);
                     // A saved port missing from the list triggers one rescan, in case the port was
                     // attached since the last scan. If it is still absent, the index stays -1 and
                     // the selection is cleared.
                     if (index < 0) {
                         Setup_ComPortList();
-                        index = Select_ComPortIndex(tmp);
+                        index = Select_ComPortIndex(port);
                     }
                     ComPort_lst.SelectedIndex = index;
                 }
@@ -453,10 +453,8 @@ namespace PSW_TestMode_Writing
 
                 tabControl1.Enabled = false;
                 string[] retMode, retSeq;
-                string tmp = Query_IfData("PROG:STATe?");
-                string tmp2 = Query_IfData("PROG:SEQ?");
-                retMode = tmp.Split(',');
-                retSeq = tmp2.Split(',');
+                retMode = Query_IfData("PROG:STATe?").Split(',');
+                retSeq = Query_IfData("PROG:SEQ?").Split(',');
 
                 // A sequence that is already running is not restarted.
                 if (retSeq[0] == "RUN")

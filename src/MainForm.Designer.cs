@@ -2531,7 +2531,7 @@ namespace PSW_TestMode_Writing
         private string[] s_StepDataHeader;
         private string[] s_PswSpecComm;
         private string[] s_PswLimitHeader;
-        private string[] s_OptPoinTlist;
+        private string[] s_OptPointList;
         private System.Windows.Forms.RadioButton[] s_SelectMemory_rd;
         private System.Windows.Forms.RadioButton[] s_SelectTest_rd;
         private bool s_ConectState;

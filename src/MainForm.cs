@@ -24,7 +24,7 @@ namespace PSW_TestMode_Writing
                       };
             s_PswLimitHeader = new String[]
                     { "Voltage", "Current", "OVP", "OCP", "Vsr_up", "Vsr_down", "Isr_up", "Isr_down" };
-            s_OptPoinTlist = new String[]
+            s_OptPointList = new String[]
                     { "Start", "End", "Log0", "Log1", "Uvp0", "Uvp1", "Uvp2", "Meter0", "Meter1", "Meter2", "Meter3", "Cap" };
             s_PointErrNo = "";
             s_TcpState = true;
@@ -178,7 +178,7 @@ namespace PSW_TestMode_Writing
             };
 
             // The message tables are built before InitializeComponent and SetupInit. SetupInit
-            // reads s_StepDataHeader and s_OptPoinTlist, and the language handler it triggers
+            // reads s_StepDataHeader and s_OptPointList, and the language handler it triggers
             // reads s_ButtonMsg.
             InitializeComponent();
             SetupInit();
@@ -255,10 +255,10 @@ namespace PSW_TestMode_Writing
             }
 
             // Index 0 is the designer's free-text entry "----", so item index i + 1 holds
-            // s_OptPoinTlist[i], for example 1 is Start and 12 is Cap.
-            for( int iLoopCnt = 0 ; iLoopCnt < s_OptPoinTlist.Length ; iLoopCnt++ ) {
+            // s_OptPointList[i], for example 1 is Start and 12 is Cap.
+            for( int iLoopCnt = 0 ; iLoopCnt < s_OptPointList.Length ; iLoopCnt++ ) {
                 // ＯＰＴの選択項目
-                StepData_Point_cmb.Items.Add(s_OptPoinTlist[iLoopCnt]);
+                StepData_Point_cmb.Items.Add(s_OptPointList[iLoopCnt]);
             }
 
             Graph_Volt_lbl.ForeColor = Color.DarkGreen;
