@@ -196,8 +196,7 @@ namespace PSW_TestMode_Writing
         {
             // A step list that fails the format check switches to the tab at index 3 instead of
             // sending.
-            int chk1 = Check_StepListFormat(0);
-            if (chk1 >= 1)
+            if (Check_StepListFormat(0) >= 1)
             {
                 tabControl1.SelectedIndex = 3;
                 return;
@@ -1078,7 +1077,7 @@ namespace PSW_TestMode_Writing
         {
             // The ones digit of line is the pen width and the tens digit is the dash style, so 1
             // to 9 give solid pens and 0 or 10 give zero width.
-            s_SelectPen.Width = (float)(line % 10);
+            s_SelectPen.Width = line % 10;
             s_SelectPen.Brush = GraphColor(color);
             switch (line/10)
             {
@@ -1229,7 +1228,7 @@ namespace PSW_TestMode_Writing
 			// Typing Ctrl+Q (character 17) in this box shows or hides the debug checkbox.
 			if (e.KeyChar == 17)
 			{
-				Debug_chk.Visible = ((Debug_chk.Visible) ? false : true);
+				Debug_chk.Visible = !Debug_chk.Visible;
 			}
 		}
 

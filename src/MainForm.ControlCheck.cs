@@ -73,7 +73,7 @@ namespace PSW_TestMode_Writing
 
         private void Set_EnableGroup()
         {
-            bool disconnected = (s_ConectState ? false : true);
+            bool disconnected = !s_ConectState;
             Interface_gb.Enabled = disconnected;
             Usb_gb.Enabled = Connect_Usb_rd.Checked ? disconnected : false;
             Lan_gb.Enabled = Connect_Lan_rd.Checked ? disconnected : false;
@@ -93,15 +93,15 @@ namespace PSW_TestMode_Writing
 
             ConnectTbl_lst.Enabled = disconnected;
             IpAddr_Del_bt.Enabled = (ConnectTbl_lst.SelectedIndex < 0) ? false : disconnected;
-            Set_AddrList_bt.Enabled = Connect_Usb_rd.Checked ? ((ComPort_lst.SelectedIndex < 0) ? false : true) : true;
+            Set_AddrList_bt.Enabled = Connect_Usb_rd.Checked ? (0 <= ComPort_lst.SelectedIndex) : true;
 
             int stepRow = SelectDataGridViewRow(StepList_dgv);
             // Inserting is allowed only after the first row, so Start stays on top, and only while
             // the real row count is below the Cycle_End_nud maximum.
-            EditStep_Ins_bt.Enabled = ((0 < stepRow) && (StepList_dgv.Rows.Count - 1 < (int)Cycle_End_nud.Maximum)) ? true : false;
+            EditStep_Ins_bt.Enabled = (0 < stepRow) && (StepList_dgv.Rows.Count - 1 < (int)Cycle_End_nud.Maximum);
             // Deleting needs at least three real rows, so Start and End always remain. The
             // selected row must also be neither the first row nor the new-row placeholder.
-            EditStep_Del_bt.Enabled = ((3 < StepList_dgv.Rows.Count) && (0 < stepRow) && (stepRow < StepList_dgv.Rows.Count - 1)) ? true : false;
+            EditStep_Del_bt.Enabled = (3 < StepList_dgv.Rows.Count) && (0 < stepRow) && (stepRow < StepList_dgv.Rows.Count - 1);
 
             // The checkbox can be clicked only while checked. Locking is set elsewhere, and here
             // it can only be released.
@@ -705,7 +705,7 @@ namespace PSW_TestMode_Writing
         {
             int err = 0;
             Set_Position_StartEnd(false, ref err);
-            decimal val = (decimal)s_Execute_Start;
+            decimal val = s_Execute_Start;
             // The computed position is clamped to the control's range, because setting a value
             // outside it would throw.
             if (val < Cycle_Start_nud.Minimum) { val = Cycle_Start_nud.Minimum; }
@@ -717,7 +717,7 @@ namespace PSW_TestMode_Writing
         {
             int err = 0;
             Set_Position_StartEnd(false, ref err);
-            decimal val = (decimal)s_Execute_End;
+            decimal val = s_Execute_End;
             if (val < Cycle_End_nud.Minimum) { val = Cycle_End_nud.Minimum; }
             if (val > Cycle_End_nud.Maximum) { val = Cycle_End_nud.Maximum; }
             Cycle_End_nud.Value = val;
@@ -1026,8 +1026,6 @@ namespace PSW_TestMode_Writing
                 buf = buf.ToUpper();
                 if ((buf == "MAX") || (buf == "MIN")) { return; }
             }
-            val = 0;
-            flag = false;
             flag = double.TryParse(buf, out val);
             // A value that does not parse fails the lower bound test, so it gets the "too small"
             // message and the upper bound is not checked.
